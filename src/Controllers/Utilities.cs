@@ -5,6 +5,7 @@ using System.IO;
 using System.Windows.Forms; //for message boxes and dialogues
 using System.Data; //for datagrid 
 using TESVSFU.Models;
+using GameInfo = TESVSFU.Models.GameInfo;
 
 using Ionic.Zip; //for output compression
 
@@ -159,11 +160,10 @@ namespace TESVSFU.Controllers
                     DirectoryInfo baseFolder = new DirectoryInfo(Storage.ProfilesLocation);
                     DirectoryInfo[] profiles = baseFolder.GetDirectories();
 
-                    //Insert into profiles container for each directory
+                    //Insert into profiles container for each directory, replacing what it held
+                    pcProfileCollection.Clear();
                     foreach (DirectoryInfo profile in profiles)
                     {
-                        // Profiles are appended without clearing first, so calling this twice on
-                        // one collection lists every profile twice.
                         pcProfileCollection.Add(new PCProfile(profile.Name));
                     }
                 }
@@ -200,8 +200,7 @@ namespace TESVSFU.Controllers
             
             try
             {
-                // Fills into the existing collection; repeated calls add duplicates both here and
-                // in the ListBox.
+                // The collection is refilled; the ListBox is added to, so callers clear it first.
                 FillPCProfileCollection(_currentGame.Profiles);
 
                 foreach (PCProfile thisProfile in _currentGame.Profiles)
@@ -355,8 +354,9 @@ namespace TESVSFU.Controllers
         {
             DirectoryInfo dInfo = new DirectoryInfo(path);
 
-            // Parent is null for a drive root, so passing "C:\\" throws.
-            Storage.RootDirectory = dInfo.Parent.FullName;
+            // Parent is null for a drive root, so passing "C:\\" throws. A separator is added,
+            // because Storage joins the root and the game name directly.
+            Storage.RootDirectory = dInfo.Parent.FullName + "\\";
         }
 
         /// <summary>

@@ -5,7 +5,6 @@ using System.IO;
 using Microsoft.Win32;
 using TESVSFU.Models.Ini;
 using TESVSFU.Models.GameInfo;
-using TESVSFU.Models.XmlData;
 
 namespace TESVSFU.Models
 {

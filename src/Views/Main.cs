@@ -1,0 +1,130 @@
+using System;
+using System.Windows.Forms;
+using TESVSFU.Controllers;
+using TESVSFU.Models;
+using TESVSFU.Models.GameInfo;
+
+namespace TESVSFU.Views
+{
+    /// <summary>
+    /// The program's window
+    /// </summary>
+    public partial class Main : Form
+    {
+        public Main()
+        {
+            InitializeComponent();
+        }
+
+        private void Main_Load(object sender, EventArgs e)
+        {
+            Size = Storage.MainFormStartupSize;
+            Location = Storage.MainFormStartupLocation;
+            WindowState = Storage.MainFormStartupState;
+            LoadGame();
+        }
+
+        private void Main_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            Storage.MainFormStartupState = WindowState;
+            // Only the normal bounds are kept, so a maximized window restores to its former size.
+            if (WindowState == FormWindowState.Normal)
+            {
+                Storage.MainFormStartupSize = Size;
+                Storage.MainFormStartupLocation = Location;
+            }
+        }
+
+        /// <summary>
+        /// Reads the current game's folders and lists its profiles
+        /// </summary>
+        private void LoadGame()
+        {
+            GameType game = Storage.CurrentGame;
+            switch (game)
+            {
+                case GameType.Skyrim:
+                    Text = Properties.Resources.WIN_TitleSkyrim;
+                    break;
+                case GameType.Fallout3:
+                    Text = Properties.Resources.WIN_TitleFallout3;
+                    break;
+                case GameType.Oblivion:
+                    Text = Properties.Resources.WIN_TitleOblivion;
+                    break;
+                default:
+                    Text = Properties.Resources.WIN_Main;
+                    break;
+            }
+            mnuSkyrim.Checked = game == GameType.Skyrim;
+            mnuFallout3.Checked = game == GameType.Fallout3;
+            mnuOblivion.Checked = game == GameType.Oblivion;
+
+            lstProfiles.Items.Clear();
+            lblCurrentProfile.Text = Properties.Resources.LBL_CurrentProfileName;
+            try
+            {
+                try
+                {
+                    Utilities.InitializeGlobals();
+                }
+                catch (IniFileException ex)
+                {
+                    // The profiles are still listed without the game's ini file.
+                    MessageBox.Show(ex.Message, Properties.Resources.LBL_NoIniFile);
+                }
+
+                if (game != GameType.NONE)
+                {
+                    Utilities.GetProfilesList(lstProfiles);
+                    lblCurrentProfile.Text = Properties.Resources.LBL_CurrentProfileName + " " + Utilities.GetCurrentProfileName();
+                }
+            }
+            catch (GameDirectoryException ex)
+            {
+                MessageBox.Show(ex.Message, Properties.Resources.WIN_NoDir);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Properties.Resources.ERR_Title_Severe);
+            }
+        }
+
+        private void mnuSkyrim_Click(object sender, EventArgs e)
+        {
+            Utilities.SetCurrentGame(GameType.Skyrim);
+            LoadGame();
+        }
+
+        private void mnuFallout3_Click(object sender, EventArgs e)
+        {
+            Utilities.SetCurrentGame(GameType.Fallout3);
+            LoadGame();
+        }
+
+        private void mnuOblivion_Click(object sender, EventArgs e)
+        {
+            Utilities.SetCurrentGame(GameType.Oblivion);
+            LoadGame();
+        }
+
+        private void mnuExitAction_Click(object sender, EventArgs e)
+        {
+            Close();
+        }
+
+        private void mnuChangePath_Click(object sender, EventArgs e)
+        {
+            using (ChooseBaseDir chooseBaseDir = new ChooseBaseDir())
+            {
+                chooseBaseDir.Message = Properties.Resources.LBL_PleaseLocate;
+                if (chooseBaseDir.ShowDialog(this) == DialogResult.OK)
+                {
+                    // The user locates the game's own folder; its parent becomes the root.
+                    Utilities.GetRootFromPath(chooseBaseDir.DirectoryPath);
+                    LoadGame();
+                }
+            }
+        }
+    }
+}
