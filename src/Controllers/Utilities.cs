@@ -186,6 +186,8 @@ namespace TESVSFU.Controllers
         public static void AddNewProfile(string profileName, System.Windows.Forms.ListBox sourceControl)
         {
             PCProfile newProfile = new PCProfile(profileName);
+            //A profile is a folder under the profiles location
+            Directory.CreateDirectory(Storage.ProfilesLocation + "\\" + newProfile.DirectoryName);
             _currentGame.Profiles.Add(newProfile);
             sourceControl.Items.Add(newProfile);
         }
@@ -476,6 +478,8 @@ namespace TESVSFU.Controllers
             {
                 // The rename condition requires that the source exists and the target does not.
                 DirectoryInfo currentDirectory = new DirectoryInfo(_currentGame.Profiles.BaseDirectory + "\\" + thisProfile.Name);
+                currentDirectory.MoveTo(_currentGame.Profiles.BaseDirectory + "\\" + newName);
+                thisProfile.Name = newName;
             }
         }
 

@@ -113,6 +113,90 @@ namespace TESVSFU.Views
             Close();
         }
 
+        /// <summary>
+        /// Returns the profile selected in the profile list
+        /// </summary>
+        private PCProfile SelectedProfile()
+        {
+            if (lstProfiles.SelectedItem == null)
+            {
+                throw new NoProfileSelectedException("Please select a profile first.");
+            }
+            return (PCProfile)lstProfiles.SelectedItem;
+        }
+
+        /// <summary>
+        /// Runs a profile action, showing its error instead of failing
+        /// </summary>
+        private void RunProfileAction(Action action)
+        {
+            try
+            {
+                action();
+            }
+            catch (NoProfileSelectedException ex)
+            {
+                MessageBox.Show(ex.Message, Properties.Resources.LBL_Profiles);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Properties.Resources.ERR_Title_Severe);
+            }
+        }
+
+        private void mnuNew_Click(object sender, EventArgs e)
+        {
+            RunProfileAction(() =>
+            {
+                string name = "";
+                if (Utilities.InputBox(String.Format(Properties.Resources.MSG_NewProfileTitle, Utilities.GetGameName()), Properties.Resources.MSG_NewProfile, ref name) == DialogResult.OK && name != "")
+                {
+                    Utilities.AddNewProfile(name, lstProfiles);
+                }
+            });
+        }
+
+        private void mnuRename_Click(object sender, EventArgs e)
+        {
+            RunProfileAction(() =>
+            {
+                PCProfile profile = SelectedProfile();
+                string name = profile.Name;
+                if (Utilities.InputBox(String.Format(Properties.Resources.MSG_RenameProfileTitle, Utilities.GetGameName()), Properties.Resources.MSG_NewProfile, ref name) == DialogResult.OK && name != "" && name != profile.Name)
+                {
+                    Utilities.RenameProfile(ref profile, name);
+                    LoadGame();
+                }
+            });
+        }
+
+        private void mnuDelete_Click(object sender, EventArgs e)
+        {
+            RunProfileAction(() =>
+            {
+                PCProfile profile = SelectedProfile();
+                if (MessageBox.Show(String.Format(Properties.Resources.MSG_DeleteProfile, profile.Name), String.Format(Properties.Resources.MSG_DeleteProfileTitle, profile.Name), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
+                {
+                    Utilities.DeleteProfile(profile);
+                    LoadGame();
+                }
+            });
+        }
+
+        private void mnuArchive_Click(object sender, EventArgs e)
+        {
+            RunProfileAction(() => Utilities.Archive(SelectedProfile()));
+        }
+
+        private void mnuSetCurrent_Click(object sender, EventArgs e)
+        {
+            RunProfileAction(() =>
+            {
+                Utilities.SetCurrentProfile(SelectedProfile());
+                lblCurrentProfile.Text = Properties.Resources.LBL_CurrentProfileName + " " + Utilities.GetCurrentProfileName();
+            });
+        }
+
         private void mnuChangePath_Click(object sender, EventArgs e)
         {
             using (ChooseBaseDir chooseBaseDir = new ChooseBaseDir())
