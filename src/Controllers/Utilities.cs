@@ -392,9 +392,10 @@ namespace TESVSFU.Controllers
 
             if (File.Exists(ess.Path + "\\" + ess.Name))
             {
-                // File.Move throws if the destination exists, so after a "Yes" to the overwrite
-                // prompt the move still fails.
-                File.Move(ess.Path + "\\" + ess.Name, newDirectory + "\\" + ess.Name);
+                // File.Move cannot replace, so the file is copied over an existing destination
+                // file, as CopyESSFile does, and then deleted.
+                File.Copy(ess.Path + "\\" + ess.Name, newDirectory + "\\" + ess.Name, true);
+                File.Delete(ess.Path + "\\" + ess.Name);
             }
 
             return true;

@@ -61,6 +61,7 @@ namespace TESVSFU.Views
             mnuOblivion.Checked = game == GameType.Oblivion;
 
             lstProfiles.Items.Clear();
+            dgvSaveFiles.DataSource = null;
             lblCurrentProfile.Text = Properties.Resources.LBL_CurrentProfileName;
             try
             {
@@ -195,6 +196,94 @@ namespace TESVSFU.Views
                 Utilities.SetCurrentProfile(SelectedProfile());
                 lblCurrentProfile.Text = Properties.Resources.LBL_CurrentProfileName + " " + Utilities.GetCurrentProfileName();
             });
+        }
+
+        private void lstProfiles_SelectedIndexChanged(object sender, EventArgs e)
+        {
+            try
+            {
+                Utilities.GetSaveFilesList((PCProfile)lstProfiles.SelectedItem, dgvSaveFiles);
+                dgvSaveFiles.ClearSelection();
+                if (dgvSaveFiles.Columns.Contains("ESS"))
+                {
+                    dgvSaveFiles.Columns["ESS"].Visible = false;
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Properties.Resources.ERR_Title_Severe);
+            }
+        }
+
+        private void dgvSaveFiles_CellClick(object sender, DataGridViewCellEventArgs e)
+        {
+            // Read after the click, once the selection is settled; several selected saves show nothing.
+            if (dgvSaveFiles.SelectedRows.Count != 1)
+            {
+                return;
+            }
+            ESS ess = (ESS)dgvSaveFiles.SelectedRows[0].Cells["ESS"].Value;
+            try
+            {
+                Utilities.GetFileInfo(ess);
+                lblPlayerName.Text = Properties.Resources.LBL_PlayerName + " " + ess.PlayerName;
+                lblLocation.Text = Properties.Resources.LBL_InLoc + " " + ess.PlayerLocation;
+                lblGameTime.Text = Properties.Resources.TXT_GameTimeDisplay + ess.GameTimePlayed;
+                picScreenshot.Image = ess.Screenshot;
+                lstPlugins.Items.Clear();
+                // Plugins stays null when the file could not be parsed.
+                if (ess.Plugins != null)
+                {
+                    lstPlugins.Items.AddRange(ess.Plugins);
+                }
+                rtbAnalysis.Clear();
+                ess.Analyze(rtbAnalysis);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, Properties.Resources.ERR_Title_Severe);
+            }
+        }
+
+        /// <summary>
+        /// Asks for a folder and copies or moves each selected save there
+        /// </summary>
+        private void CopyOrMoveSaveFiles(Func<ESS, string, bool> copyOrMove)
+        {
+            if (dgvSaveFiles.SelectedRows.Count == 0)
+            {
+                return;
+            }
+            using (FolderBrowserDialog browser = new FolderBrowserDialog())
+            {
+                browser.Description = Properties.Resources.MSG_NewDestDir;
+                if (browser.ShowDialog(this) != DialogResult.OK)
+                {
+                    return;
+                }
+                try
+                {
+                    foreach (DataGridViewRow row in dgvSaveFiles.SelectedRows)
+                    {
+                        copyOrMove((ESS)row.Cells["ESS"].Value, browser.SelectedPath);
+                    }
+                }
+                catch (Exception ex)
+                {
+                    MessageBox.Show(ex.Message, Properties.Resources.ERR_Title_Severe);
+                }
+            }
+        }
+
+        private void mnuCopyTo_Click(object sender, EventArgs e)
+        {
+            CopyOrMoveSaveFiles(Utilities.CopyESSFile);
+        }
+
+        private void mnuMoveTo_Click(object sender, EventArgs e)
+        {
+            CopyOrMoveSaveFiles(Utilities.MoveESSFile);
+            lstProfiles_SelectedIndexChanged(sender, e);
         }
 
         private void mnuChangePath_Click(object sender, EventArgs e)
