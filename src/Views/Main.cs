@@ -127,9 +127,9 @@ namespace TESVSFU.Views
         }
 
         /// <summary>
-        /// Runs a profile action, showing its error instead of failing
+        /// Runs an action of the window, showing its error instead of failing
         /// </summary>
-        private void RunProfileAction(Action action)
+        private void RunAction(Action action)
         {
             try
             {
@@ -147,7 +147,7 @@ namespace TESVSFU.Views
 
         private void mnuNew_Click(object sender, EventArgs e)
         {
-            RunProfileAction(() =>
+            RunAction(() =>
             {
                 string name = "";
                 if (Utilities.InputBox(String.Format(Properties.Resources.MSG_NewProfileTitle, Utilities.GetGameName()), Properties.Resources.MSG_NewProfile, ref name) == DialogResult.OK && name != "")
@@ -159,7 +159,7 @@ namespace TESVSFU.Views
 
         private void mnuRename_Click(object sender, EventArgs e)
         {
-            RunProfileAction(() =>
+            RunAction(() =>
             {
                 PCProfile profile = SelectedProfile();
                 string name = profile.Name;
@@ -173,7 +173,7 @@ namespace TESVSFU.Views
 
         private void mnuDelete_Click(object sender, EventArgs e)
         {
-            RunProfileAction(() =>
+            RunAction(() =>
             {
                 PCProfile profile = SelectedProfile();
                 if (MessageBox.Show(String.Format(Properties.Resources.MSG_DeleteProfile, profile.Name), String.Format(Properties.Resources.MSG_DeleteProfileTitle, profile.Name), MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.Yes)
@@ -186,12 +186,12 @@ namespace TESVSFU.Views
 
         private void mnuArchive_Click(object sender, EventArgs e)
         {
-            RunProfileAction(() => Utilities.Archive(SelectedProfile()));
+            RunAction(() => Utilities.Archive(SelectedProfile()));
         }
 
         private void mnuSetCurrent_Click(object sender, EventArgs e)
         {
-            RunProfileAction(() =>
+            RunAction(() =>
             {
                 Utilities.SetCurrentProfile(SelectedProfile());
                 lblCurrentProfile.Text = Properties.Resources.LBL_CurrentProfileName + " " + Utilities.GetCurrentProfileName();
@@ -200,7 +200,7 @@ namespace TESVSFU.Views
 
         private void lstProfiles_SelectedIndexChanged(object sender, EventArgs e)
         {
-            try
+            RunAction(() =>
             {
                 Utilities.GetSaveFilesList((PCProfile)lstProfiles.SelectedItem, dgvSaveFiles);
                 dgvSaveFiles.ClearSelection();
@@ -208,14 +208,10 @@ namespace TESVSFU.Views
                 {
                     dgvSaveFiles.Columns["ESS"].Visible = false;
                 }
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message, Properties.Resources.ERR_Title_Severe);
-            }
+            });
         }
 
-        private void dgvSaveFiles_CellClick(object sender, DataGridViewCellEventArgs e)
+        private void dgvSaveFiles_CellMouseClick(object sender, DataGridViewCellMouseEventArgs e)
         {
             // Read after the click, once the selection is settled; several selected saves show nothing.
             if (dgvSaveFiles.SelectedRows.Count != 1)
@@ -223,7 +219,7 @@ namespace TESVSFU.Views
                 return;
             }
             ESS ess = (ESS)dgvSaveFiles.SelectedRows[0].Cells["ESS"].Value;
-            try
+            RunAction(() =>
             {
                 Utilities.GetFileInfo(ess);
                 lblPlayerName.Text = Properties.Resources.LBL_PlayerName + " " + ess.PlayerName;
@@ -238,11 +234,7 @@ namespace TESVSFU.Views
                 }
                 rtbAnalysis.Clear();
                 ess.Analyze(rtbAnalysis);
-            }
-            catch (Exception ex)
-            {
-                MessageBox.Show(ex.Message, Properties.Resources.ERR_Title_Severe);
-            }
+            });
         }
 
         /// <summary>
@@ -261,17 +253,13 @@ namespace TESVSFU.Views
                 {
                     return;
                 }
-                try
+                RunAction(() =>
                 {
                     foreach (DataGridViewRow row in dgvSaveFiles.SelectedRows)
                     {
                         copyOrMove((ESS)row.Cells["ESS"].Value, browser.SelectedPath);
                     }
-                }
-                catch (Exception ex)
-                {
-                    MessageBox.Show(ex.Message, Properties.Resources.ERR_Title_Severe);
-                }
+                });
             }
         }
 
