@@ -81,5 +81,21 @@ namespace TESVSFU.Tests
 
             Assert.Throws<IniFileException>(() => Utilities.InitializeGlobals());
         }
+
+        [Fact]
+        public void GameWithoutIniNamesNoProfileAndSetCurrentWritesItsOwnIni()
+        {
+            Directory.CreateDirectory(Root + "Fallout3/Saves/Hero");
+            Utilities.InitializeGlobals();
+            Utilities.SetCurrentGame(GameType.Fallout3);
+
+            Assert.Throws<IniFileException>(() => Utilities.InitializeGlobals());
+            Assert.Equal("", Utilities.GetCurrentProfileName());
+
+            Utilities.SetCurrentProfile(new PCProfile("Hero"));
+
+            Assert.Contains("SLocalSavePath=Saves\\Hero\\", File.ReadAllText(Root + "Fallout3/Fallout3.ini"));
+            Assert.Contains("SLocalSavePath=Saves\\Beta\\", File.ReadAllText(Root + "Skyrim/Skyrim.ini"));
+        }
     }
 }

@@ -102,6 +102,8 @@ namespace TESVSFU.Controllers
 
                     //Attempt to grab the last used profile name from this game's ini file
                     //if the ini parse doesn't work (returns empty), then we'll prompt for the profile.
+                    //Emptied first, so an ini that is not found names no profile of the previous game.
+                    _currentProfile = "";
                     _currentProfile = FindIniProfile();
                 }
             }
@@ -124,8 +126,7 @@ namespace TESVSFU.Controllers
         public static void SetCurrentGame(GameInfo.GameType currentGame)
         {
             Storage.CurrentGame = currentGame;
-            // The old Game is replaced, so its profiles are dropped, and the ini file is not
-            // reopened here.
+            // The old Game is replaced, so its profiles are dropped; InitializeGlobals opens its ini file.
             _currentGame = new Game(currentGame);
         }
 
@@ -304,13 +305,14 @@ namespace TESVSFU.Controllers
 
             try
             {
+                //Opened first, so SetCurrentProfile writes this game's ini even when it is not there yet.
+                _gameIniFile = new IniFile(Storage.RootDirectory + _currentGame.Name + "\\" + _currentGame.IniFileName);
+
                 //Make sure the .ini file is where we expect it to be.
                 if (!File.Exists(Storage.RootDirectory + _currentGame.Name + "\\" + _currentGame.IniFileName))
                 {
                     throw new Exception(String.Format(Properties.Resources.MSG_FileDoesNotExstInDirectory, _currentGame.IniFileName, Storage.RootDirectory));
                 }
-
-                _gameIniFile = new IniFile(Storage.RootDirectory + _currentGame.Name + "\\" + _currentGame.IniFileName);
 
                 //Read the ini fileName
                 string theValue = _gameIniFile.ReadValue(Properties.Resources.INI_General, Properties.Resources.INI_LocalSavePath); //Expects "Saves\\ProfileName\\"

@@ -39,17 +39,17 @@ namespace TESVSFU.Views
             // 
             this.lblMessage.Location = new System.Drawing.Point(12, 9);
             this.lblMessage.Name = "lblMessage";
-            this.lblMessage.Size = new System.Drawing.Size(460, 40);
+            this.lblMessage.Size = new System.Drawing.Size(460, 80);
             // 
             // txtDirectory
             // 
-            this.txtDirectory.Location = new System.Drawing.Point(12, 52);
+            this.txtDirectory.Location = new System.Drawing.Point(12, 92);
             this.txtDirectory.Name = "txtDirectory";
             this.txtDirectory.Size = new System.Drawing.Size(370, 20);
             // 
             // btnBrowse
             // 
-            this.btnBrowse.Location = new System.Drawing.Point(388, 50);
+            this.btnBrowse.Location = new System.Drawing.Point(388, 90);
             this.btnBrowse.Name = "btnBrowse";
             this.btnBrowse.Size = new System.Drawing.Size(84, 23);
             this.btnBrowse.Text = global::TESVSFU.Properties.Resources.BTN_Browse;
@@ -58,7 +58,7 @@ namespace TESVSFU.Views
             // btnAccept
             // 
             this.btnAccept.DialogResult = System.Windows.Forms.DialogResult.OK;
-            this.btnAccept.Location = new System.Drawing.Point(298, 88);
+            this.btnAccept.Location = new System.Drawing.Point(298, 128);
             this.btnAccept.Name = "btnAccept";
             this.btnAccept.Size = new System.Drawing.Size(84, 23);
             this.btnAccept.Text = global::TESVSFU.Properties.Resources.BTN_Accept;
@@ -66,7 +66,7 @@ namespace TESVSFU.Views
             // btnCancel
             // 
             this.btnCancel.DialogResult = System.Windows.Forms.DialogResult.Cancel;
-            this.btnCancel.Location = new System.Drawing.Point(388, 88);
+            this.btnCancel.Location = new System.Drawing.Point(388, 128);
             this.btnCancel.Name = "btnCancel";
             this.btnCancel.Size = new System.Drawing.Size(84, 23);
             this.btnCancel.Text = global::TESVSFU.Properties.Resources.BTN_Cancel;
@@ -75,7 +75,7 @@ namespace TESVSFU.Views
             // 
             this.AcceptButton = this.btnAccept;
             this.CancelButton = this.btnCancel;
-            this.ClientSize = new System.Drawing.Size(484, 123);
+            this.ClientSize = new System.Drawing.Size(484, 163);
             this.Controls.Add(this.lblMessage);
             this.Controls.Add(this.txtDirectory);
             this.Controls.Add(this.btnBrowse);
