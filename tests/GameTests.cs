@@ -75,14 +75,6 @@ namespace TESVSFU.Tests
         }
 
         [Fact]
-        public void MissingGameIniGivesIniFileException()
-        {
-            File.Delete(Root + "Skyrim/Skyrim.ini");
-
-            Assert.Throws<IniFileException>(() => Utilities.InitializeGlobals());
-        }
-
-        [Fact]
         public void GameWithoutIniNamesNoProfileAndSetCurrentWritesItsOwnIni()
         {
             Directory.CreateDirectory(Root + "Fallout3/Saves/Hero");

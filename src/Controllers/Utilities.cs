@@ -309,7 +309,7 @@ namespace TESVSFU.Controllers
                 _gameIniFile = new IniFile(Storage.RootDirectory + _currentGame.Name + "\\" + _currentGame.IniFileName);
 
                 //Make sure the .ini file is where we expect it to be.
-                if (!File.Exists(Storage.RootDirectory + _currentGame.Name + "\\" + _currentGame.IniFileName))
+                if (!File.Exists(_gameIniFile.Path))
                 {
                     throw new Exception(String.Format(Properties.Resources.MSG_FileDoesNotExstInDirectory, _currentGame.IniFileName, Storage.RootDirectory));
                 }
