@@ -149,6 +149,17 @@ namespace TESVSFU.Controllers
                     {
                         //Set the new path
                         Storage.RootDirectory = PromptForBaseDirView.DirectoryPath;
+
+                        //The current profile and the game's ini follow the new root, as in InitializeGlobals
+                        _currentProfile = "";
+                        try
+                        {
+                            _currentProfile = FindIniProfile();
+                        }
+                        catch (IniFileException)
+                        {
+                            // Without an ini the name stays empty; SetCurrentProfile creates it under the new root.
+                        }
                     }
                 }
 
