@@ -57,11 +57,18 @@ namespace TESVSFU.Tests
         [Fact]
         public void MoveTakesTheSavesOutOfTheProfile()
         {
+            // A save of the same name is already there; the timer answers Yes to the overwrite prompt.
+            File.WriteAllText(Root + "dest/a1.ess", "old");
+            Timer answer = new Timer { Interval = 200 };
+            answer.Tick += (sender, e) => { if (Application.OpenForms.Count > 0) Application.OpenForms[0].DialogResult = DialogResult.Yes; };
+            answer.Start();
             foreach (ESS ess in ListedSaves())
             {
                 Assert.True(Utilities.MoveESSFile(ess, Root + "dest"));
             }
+            answer.Dispose();
 
+            Assert.Equal("1", File.ReadAllText(Root + "dest/a1.ess"));
             Assert.Equal("2", File.ReadAllText(Root + "dest/a2.ess"));
             Assert.Empty(ListedSaves());
             Assert.False(File.Exists(Root + "dest/notes.txt"));

@@ -67,18 +67,18 @@ namespace TESVSFU.Controllers
 
             //Convert it to a byte stream
             System.Text.ASCIIEncoding theEncoder = new ASCIIEncoding();
-            // ASCIIEncoding turns each non-ASCII character into one '?' byte, so the byte count
-            // still equals data.Length.
+            // ASCIIEncoding turns each non-ASCII character, or surrogate pair, into one '?' byte,
+            // so the length is the byte count and not data.Length.
             theData = theEncoder.GetBytes(data);
 
             //Write Length to stream
-            Write((short)data.Length);
+            Write((short)theData.Length);
 
             //Write data to stream
             Write(theData);
 
-            // The two-byte length prefix plus one byte per character; "Lydia" gives 5 + 2 = 7.
-            return data.Length + 2; 
+            // The two-byte length prefix plus the string's bytes; "Lydia" gives 5 + 2 = 7.
+            return theData.Length + 2; 
         }
     }
 }

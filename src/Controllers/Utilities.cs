@@ -398,8 +398,7 @@ namespace TESVSFU.Controllers
             //Check and see if the file already exists
             if (File.Exists(newDirectory + "\\" + ess.Name) && MessageBox.Show(String.Format(Properties.Resources.MSG_OverwriteSaveFiles, ess.Name), Properties.Resources.MSG_OverwriteTitle, MessageBoxButtons.YesNo, MessageBoxIcon.Question) == DialogResult.No)
             {
-                // Declining the overwrite returns false; true is returned even when the source
-                // file is missing.
+                // Declining the overwrite returns false, as does a missing source file below.
                 return false;
             }
 
@@ -409,6 +408,10 @@ namespace TESVSFU.Controllers
                 // file, as CopyESSFile does, and then deleted.
                 File.Copy(ess.Path + "\\" + ess.Name, newDirectory + "\\" + ess.Name, true);
                 File.Delete(ess.Path + "\\" + ess.Name);
+            }
+            else
+            {
+                return false;
             }
 
             return true;
@@ -427,6 +430,10 @@ namespace TESVSFU.Controllers
                 // Unlike the move, the copy overwrites, so a "Yes" to the prompt replaces the
                 // file.
                 File.Copy(ess.Path + "\\" + ess.Name, destDirectory + "\\" + ess.Name, true);
+            }
+            else
+            {
+                return false;
             }
 
             return true;
@@ -475,6 +482,7 @@ namespace TESVSFU.Controllers
             // The text is copied back even when the dialog is cancelled; the caller has to check
             // the result.
             value = textBox.Text;
+            form.Dispose();
             return dialogResult;
         }
         #endregion

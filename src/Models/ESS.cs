@@ -33,9 +33,9 @@ namespace TESVSFU.Models
             // parsed save data is not read until LoadFromFile or GetFileData is called.
             _Init();
             _filename = System.IO.Path.GetFileName(fullpath);
-            // Path and Name are rejoined with "\\" when the file is opened, so a path with no
-            // directory part yields "\\name".
-            _filepath = System.IO.Path.GetDirectoryName(fullpath);
+            // Path and Name are rejoined with "\\" when the file is opened, so a bare name is
+            // taken from the current directory.
+            _filepath = System.IO.Path.GetDirectoryName(System.IO.Path.GetFullPath(fullpath));
         }
         #endregion
 
@@ -216,11 +216,12 @@ namespace TESVSFU.Models
         private bool _GetFileData()
         {
             bool status = true;
+            BinaryReaderEx theReader = null;
             try
             {
-                // The reader is closed only on success; when an exception is thrown, the file
-                // handle stays open until the stream is finalized.
-                BinaryReaderEx theReader = new BinaryReaderEx(File.Open(_filepath + "\\" + _filename, FileMode.Open));
+                // Opened for reading only, and shared, so a read-only save or one the game holds
+                // open still loads; the finally below closes it whether or not parsing succeeds.
+                theReader = new BinaryReaderEx(File.Open(_filepath + "\\" + _filename, FileMode.Open, FileAccess.Read, FileShare.ReadWrite));
 
                 //Thank you to http://www.uesp.net/wiki/Main_Page and http://wiki.tockdom.com/wiki/ for the ess file format
                 //This file will not Load an unsupported save file.
@@ -321,12 +322,17 @@ namespace TESVSFU.Models
                 // Must come straight after the plugin blob, because the table is read from the
                 // reader's current position.
                 GetFileLocationTable(theReader);
-
-                theReader.Close();
             }
             catch
             {
                 status = false;
+            }
+            finally
+            {
+                if (theReader != null)
+                {
+                    theReader.Close();
+                }
             }
 
             return status;
@@ -466,14 +472,17 @@ namespace TESVSFU.Models
         /// <param name="output"></param>
         public void Analyze(RichTextBox output)
         {
-            // These fonts are created on every call and never disposed.
+            //Opens File and gets the data; nothing is printed when it cannot be parsed
+            if (!_GetFileData())
+            {
+                return;
+            }
+
+            // These fonts are created on every call and disposed at its end.
             Font courier = new Font("Courier New", 12, System.Drawing.FontStyle.Regular, GraphicsUnit.Pixel);
             Font courierbold = new Font("Courier New", 12, System.Drawing.FontStyle.Bold, GraphicsUnit.Pixel);
             Font courieritalics = new Font("Courier New", 12, System.Drawing.FontStyle.Italic, GraphicsUnit.Pixel);
             Font courierHeaderFile = new Font("Courier New", 14, System.Drawing.FontStyle.Regular, GraphicsUnit.Pixel);
-
-            //Opens File and gets the data
-            _GetFileData();
 
             //Print file name
             WriteFormatted(_filename + '\n', output, courierHeaderFile, System.Drawing.Color.Black);
@@ -484,6 +493,10 @@ namespace TESVSFU.Models
             //Print savenumber
             WriteFormatted("Save Number: " + _savenumber, output, courier, System.Drawing.Color.Black);
 
+            courier.Dispose();
+            courierbold.Dispose();
+            courieritalics.Dispose();
+            courierHeaderFile.Dispose();
 
         }
         #endregion

@@ -16,8 +16,8 @@ namespace TESVSFU.Models
         /// <param name="GameType"></param>
         public Game(GameInfo.GameType GameType)
         {
-            // The constructor never assigns _type for a known game, so _type keeps its default
-            // value; only the default branch sets it to NONE.
+            // _type is kept for the IniFileName fallback; the default branch sets it to NONE.
+            _type = GameType;
             switch (GameType)
             {
                 case GameInfo.GameType.Skyrim:
